@@ -124,6 +124,28 @@ namespace DDServeLib
     [ComSourceInterfaces("DDServeLib._IDDEngineEvents\0\0")]
     public class DDEngineClass : IDDEngine, DDEngine, _IDDEngineEvents_Event
     {
+        [DispId(1)]
+        virtual public extern string ApplicationName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(2)]
+        virtual public extern string ApplicationVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(3)]
+        virtual public extern bool Diagnostics
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         virtual public extern void CopyDiagnosticLogs([In][MarshalAs(UnmanagedType.BStr)] string TargetFolder);
@@ -184,15 +206,27 @@ namespace DDServeLib
     }
 
     // DupeObject
-    [ComImport()]
+    /// <summary>
+    /// A plain managed class rather than a COM import: it only holds the values, the caller makes
+    /// it with new and the service fills it in (a DateTime cannot cross Mono's COM marshaling).
+    /// </summary>
     [Guid("8DE0B200-0EAB-4849-9E99-84232F8618A8")]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class DupeObjectClass : IDupeObject, DupeObject
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        virtual public string Filename { get; set; }
+        virtual public string DupeID { get; set; }
+        virtual public ulong Size { get; set; }
+        virtual public DateTime Date { get; set; }
+        virtual public bool IsValid { get; set; }
+        virtual public bool RootDupe { get; set; }
+        virtual public bool HardLinked { get; set; }
         [DispId(6)]
-        virtual public extern void Build([In][MarshalAs(UnmanagedType.BStr)] string Filename, [In][MarshalAs(UnmanagedType.BStr)] string DupeID);
+        virtual public void Build([In][MarshalAs(UnmanagedType.BStr)] string Filename, [In][MarshalAs(UnmanagedType.BStr)] string DupeID)
+        {
+            this.Filename = Filename;
+            this.DupeID = DupeID;
+        }
     }
 
     // ExcludeAttributes
@@ -232,6 +266,28 @@ namespace DDServeLib
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDDEngine
     {
+        [DispId(1)]
+        string ApplicationName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(2)]
+        string ApplicationVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(3)]
+        bool Diagnostics
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         void CopyDiagnosticLogs([In][MarshalAs(UnmanagedType.BStr)] string TargetFolder);
@@ -266,6 +322,20 @@ namespace DDServeLib
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDupeObject
     {
+        [DispId(1)]
+        string Filename { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(2)]
+        string DupeID { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(3)]
+        ulong Size { get; set; }
+        [DispId(4)]
+        DateTime Date { get; set; }
+        [DispId(5)]
+        bool IsValid { get; set; }
+        [DispId(7)]
+        bool RootDupe { get; set; }
+        [DispId(8)]
+        bool HardLinked { get; set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         void Build([In][MarshalAs(UnmanagedType.BStr)] string Filename, [In][MarshalAs(UnmanagedType.BStr)] string DupeID);
@@ -289,6 +359,68 @@ namespace DDServeLib
         [DispId(3)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetExistingWatchedFolderFor([In][MarshalAs(UnmanagedType.BStr)] string NewFolder);
+        [DispId(4)]
+        uint WatchedFolderCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(5)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_WatchedFolderAtIndex([In] uint Index);
+        [DispId(6)]
+        bool UserPaused
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(7)]
+        JobStatus Status
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(8)]
+        int DaysRemaining
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(9)]
+        string LastFile
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(10)]
+        DateTime LastDate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(11)]
+        ulong TotalFiles
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(12)]
+        ulong TotalBytes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(13)]
+        long TotalDupes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         /// <summary>
         /// This returns a search handle. GetNextRootDupe takes the same handle, and each Open
         /// should be paired with its Close.
@@ -332,6 +464,12 @@ namespace DDServeLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(23)]
         void RemoveExcludeType([In][MarshalAs(UnmanagedType.BStr)] string Exclude);
+        [DispId(24)]
+        int ExcludeTypeCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         /// <summary>
         /// This is an indexed property getter. The index selects one entry from the exclude type
         /// list.
@@ -341,6 +479,24 @@ namespace DDServeLib
         [DispId(25)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_ExcludeTypeAtIndex([In] int Index);
+        [DispId(26)]
+        long ReclaimedFiles
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(27)]
+        long ReclaimedBytes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(28)]
+        bool IsNewDupeAvailable
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(29)]
         void GetRootDupeFromId([In][MarshalAs(UnmanagedType.BStr)] string DupeID, [MarshalAs(UnmanagedType.Interface)] DupeObject RootDupe);
@@ -382,6 +538,30 @@ namespace DDServeLib
         [SpecialName]
         [DispId(33)]
         void set_ExcludedFilesize([In][ComAliasName("DDServeLib.ExcludeFilesize")] ExcludeFilesize RangeType, [In] ulong pVal);
+        [DispId(34)]
+        int MaximumCPULoad
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(35)]
+        int HardDiskSleepMs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(36)]
+        ThreadPriority WorkerThreadPriority
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(37)]
         void ResetAllDupeHistory();
@@ -444,8 +624,117 @@ namespace DDServeLib
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IUser
     {
+        [DispId(1)]
+        string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(2)]
+        bool IsTrial
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(3)]
+        bool IsExpired
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        /// <summary>
+        /// The e-mail address and the order id are handed in before ValidateUser checks them.
+        /// </summary>
+        [DispId(4)]
+        string Email
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(5)]
+        string OrderId
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         void ValidateUser();
+    }
+
+    [ComImport()]
+    [Guid("94FB4830-39AF-4D4D-9738-17703B4550B0")]
+    [CoClass(typeof(DDEngineClass))]
+    public interface DDEngine : IDDEngine, _IDDEngineEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("6F637ACB-7218-4A7D-B4BF-87E547CD4F2D")]
+    [CoClass(typeof(JobClass))]
+    public interface Job : IJob, _IJobEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("B60FE092-4FD2-480B-8CC1-31CAC3B050CB")]
+    [CoClass(typeof(UserClass))]
+    public interface User : IUser, _IUserEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("235C4DE7-BD83-4F06-8B5C-29F3E48E925E")]
+    [CoClass(typeof(DupeObjectClass))]
+    public interface DupeObject : IDupeObject
+    {
+    }
+
+    /// <summary>
+    /// The event interfaces. Nothing raises or subscribes to an event, so they carry no members.
+    /// </summary>
+    [ComImport()]
+    [Guid("03F825C1-1799-4A21-B058-24FB89CE0DCB")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IJobEvents
+    {
+    }
+
+    [ComVisible(false)]
+    public interface _IJobEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("D91EBDAC-5D5E-4D4E-B01F-6EBCE3CD7130")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IUserEvents
+    {
+    }
+
+    [ComVisible(false)]
+    public interface _IUserEvents_Event
+    {
+    }
+
+    [ComImport()]
+    [Guid("D4CEE007-20FF-4C77-9F05-B3BD7244BB8A")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IDDEngineEvents
+    {
+    }
+
+    [ComVisible(false)]
+    public interface _IDDEngineEvents_Event
+    {
     }
 }

@@ -173,6 +173,69 @@ namespace DDServeLib {
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetExistingWatchedFolderFor([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string NewFolder);
         
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern uint WatchedFolderCount {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [SpecialNameAttribute()]
+        [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_WatchedFolderAtIndex([System.Runtime.InteropServices.InAttribute()] uint Index);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern bool UserPaused {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern JobStatus Status {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern int DaysRemaining {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern string LastFile {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern System.DateTime LastDate {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern ulong TotalFiles {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern ulong TotalBytes {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        public virtual extern long TotalDupes {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
         /// <summary>
         /// Returns a handle for GetNextRootDupe. Pass the same handle to CloseSearchForRootDupe
         /// when done. Each Open/GetNext/Close family keeps its own handles, so a handle from one
@@ -228,6 +291,12 @@ namespace DDServeLib {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveExcludeType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string Exclude);
         
+        [System.Runtime.InteropServices.DispIdAttribute(24)]
+        public virtual extern int ExcludeTypeCount {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
         /// <summary>
         /// Indexed property getter, hence SpecialName and no plain C# property syntax. The index is
         /// passed straight to the server, and no range check happens on this side.
@@ -237,6 +306,24 @@ namespace DDServeLib {
         [SpecialNameAttribute()]
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_ExcludeTypeAtIndex([System.Runtime.InteropServices.InAttribute()] int Index);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        public virtual extern long ReclaimedFiles {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(27)]
+        public virtual extern long ReclaimedBytes {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        public virtual extern bool IsNewDupeAvailable {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [System.Runtime.InteropServices.DispIdAttribute(29)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -289,6 +376,30 @@ namespace DDServeLib {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [SpecialNameAttribute()]
         public virtual extern void set_ExcludedFilesize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("DDServeLib.ExcludeFilesize")] ExcludeFilesize RangeType, [System.Runtime.InteropServices.InAttribute()] ulong pVal);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(34)]
+        public virtual extern int MaximumCPULoad {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(35)]
+        public virtual extern int HardDiskSleepMs {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(36)]
+        public virtual extern ThreadPriority WorkerThreadPriority {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
         
         /// <summary>
         /// Clears the history of every duplicate at once. No ID or handle limits it.
@@ -375,6 +486,45 @@ namespace DDServeLib {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((System.Runtime.InteropServices.ClassInterfaceType)(0)))]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("DDServeLib._IUserEvents\0\0")]
     public class UserClass : IUser, User, _IUserEvents_Event {
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern string Name {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern bool IsTrial {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern bool IsExpired {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern string Email {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern string OrderId {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         
         /// <summary>
         /// Takes no arguments and returns nothing. Outcomes reach the caller only through the user

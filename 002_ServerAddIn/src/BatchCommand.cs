@@ -10,11 +10,6 @@ using System.IO;
 
 using DDServeLib;
 
-using Microsoft.HomeServer.ConsoleObjects;
-using Microsoft.HomeServer.ServerAddins;
-using Microsoft.HomeServer.Addins.UserInterface;
-using Microsoft.HomeServer.SDK.InstallationPackage;
-using WHSCommon;
 
 
 namespace ServerAddIn
@@ -482,7 +477,7 @@ namespace ServerAddIn
 
             long hHandle;
 
-            hHandle = _Parent.DDJob.OpenSearchByName(SearchDupeBy.SearchByFilename, _SearchString);
+            hHandle = _Parent.DDJob.OpenSearchByName(SearchDupeBy.ESDB_FileName, _SearchString);
 
             // A zero handle means the search did not open, so the list stays empty.
             if (hHandle != 0)
@@ -714,9 +709,9 @@ namespace ServerAddIn
                 string rootFilename = OriginalDupe.Filename;
 
                 // Makes this copy the new original, identified by its dupe ID and full path.
-                DDServeLib.DupeActionResult result = _Parent.DDJob.RunDupeAction(newRootDupeID, strNewOriginal, "", DDServeLib.DupeAction.SetRootDupe);
+                DDServeLib.DupeActionResult result = _Parent.DDJob.RunDupeAction(newRootDupeID, strNewOriginal, "", DDServeLib.DupeAction.DA_SetOriginalDupe);
 
-                if (result != DDServeLib.DupeActionResult.Success)
+                if (result != DDServeLib.DupeActionResult.DAR_Success)
                 {
                     MessageBox.Show(ServerAddIn.Resources.str_unable_to_reset, ServerAddIn.Resources.str_error, MessageBoxButtons.OK);
                     bSuccess = false;
@@ -868,11 +863,11 @@ namespace ServerAddIn
                       string Filename = string.Format("{0}\\{1}", item.SubItems[1].Text, item.SubItems[0].Text);
                       string DupeId = item.SubItems[3].Text;
 
-                      DDServeLib.DupeActionResult result = _Parent.DDJob.RunDupeAction(DupeId, Filename, "", DDServeLib.DupeAction.DeleteFile);
+                      DDServeLib.DupeActionResult result = _Parent.DDJob.RunDupeAction(DupeId, Filename, "", DDServeLib.DupeAction.DA_Delete);
 
                       // A failed file stays in the batch list and the loop moves on. Only
                       // successful deletes are counted and removed.
-                      if (result != DDServeLib.DupeActionResult.Success)
+                      if (result != DDServeLib.DupeActionResult.DAR_Success)
                       {
                           bError = true;
                       }

@@ -10,7 +10,7 @@ namespace ServerAddIn
     /// Form that browses the folders known to the current job, lists each folder's files, and shows
     /// the duplicate group of the selected file with its original and hard-link state.
     /// </summary>
-    public class BrowseByFolder : Form
+    public partial class BrowseByFolder : Form
     {
         TabExtender _Parent;
         bool _bUpdatesMade = false;
@@ -253,7 +253,7 @@ namespace ServerAddIn
                         string filename = string.Format("{0}", lvi.SubItems[0].Text);
                         string dupeId = _activeDupeId;
                         DupeActionResult dar = _Parent.DDJob.RunDupeAction(dupeId, filename, "", DupeAction.DA_Delete);
-                        if (dar != DupeActionResult.DAR_Ok)
+                        if (dar != DupeActionResult.DAR_Success)
                         {
                             MessageBox.Show(
                                 string.Format(Resources.str_unable_to_delete, filename),
@@ -288,7 +288,7 @@ namespace ServerAddIn
                         foreach (ListViewItem lvi in listView_assocaitedFiles.SelectedItems)
                         {
                             _Parent.DDJob.RunDupeAction(_activeDupeId, lvi.SubItems[0].Text, rdo.Filename,
-                                DupeAction.DA_HardLink);
+                                DupeAction.DA_LinkToParent);
                         }
                         refreshDupeFileList(_activeDupeId);
                     }
@@ -366,7 +366,7 @@ namespace ServerAddIn
                     string filename = lvi.Text;
                     string dupeId = _activeDupeId;
                     _Parent.DDJob.RunDupeAction(dupeId, filename, rdo.Filename,
-                        DupeAction.DA_HardLink);
+                        DupeAction.DA_LinkToParent);
                     refreshDupeFileList(_activeDupeId);
                 }
             }
@@ -384,7 +384,7 @@ namespace ServerAddIn
                 string filename = lvi.Text;
                 string dupeId = _activeDupeId;
                 DupeActionResult dar = _Parent.DDJob.RunDupeAction(dupeId, filename, "", DupeAction.DA_Delete);
-                if (dar == DupeActionResult.DAR_Ok)
+                if (dar == DupeActionResult.DAR_Success)
                 {
                     listView_assocaitedFiles.Items.Remove(lvi);
                 }
@@ -402,7 +402,7 @@ namespace ServerAddIn
                 ListViewItem lvi = listView_assocaitedFiles.SelectedItems[0];
                 string filename = lvi.Text;
                 string dupeId = _activeDupeId;
-                _Parent.DDJob.RunDupeAction(dupeId, filename, "", DupeAction.DA_SetOriginal);
+                _Parent.DDJob.RunDupeAction(dupeId, filename, "", DupeAction.DA_SetOriginalDupe);
                 refreshDupeFileList(_activeDupeId);
             }
         }

@@ -29,10 +29,10 @@ namespace ServerAddIn
 
 			// Each check and its size are stored apart, so a size is loaded even when its check is
 			// off.
-			checkBox_minSize.Checked = _Parent.DDJob.get_IsExcludedFilesize(DDServeLib.ExcludeFilesize.excSmallerThan); 
-			checkBox_maxSize.Checked = _Parent.DDJob.get_IsExcludedFilesize(DDServeLib.ExcludeFilesize.excLargerThan); 
-			UInt64 fileSizeMin = _Parent.DDJob.get_ExcludedFilesize(DDServeLib.ExcludeFilesize.excSmallerThan);
-			UInt64 fileSizeMax = _Parent.DDJob.get_ExcludedFilesize(DDServeLib.ExcludeFilesize.excLargerThan);
+			checkBox_minSize.Checked = _Parent.DDJob.get_IsExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Min); 
+			checkBox_maxSize.Checked = _Parent.DDJob.get_IsExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Max); 
+			UInt64 fileSizeMin = _Parent.DDJob.get_ExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Min);
+			UInt64 fileSizeMax = _Parent.DDJob.get_ExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Max);
 
 			// Pick the largest unit that divides the stored byte count exactly, so the shown
 			// number converts back to the same bytes. For example, 3145728 shows as 3 MB, 1536
@@ -65,10 +65,10 @@ namespace ServerAddIn
 			textBox_minSize.Text = fileSizeMin.ToString();
 			textBox_maxSize.Text = fileSizeMax.ToString();
 
-			checkBox_excludeHidden.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeHidden );
-			checkBox_excludeSystem.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeSystem );
-			checkBox_excludeReadOnly.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeReadOnly );
-			checkBox_excludeArchive.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeArchive );
+			checkBox_excludeHidden.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_Hidden );
+			checkBox_excludeSystem.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_System );
+			checkBox_excludeReadOnly.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_ReadOnly );
+			checkBox_excludeArchive.Checked = _Parent.DDJob.get_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_Archive );
 
 			int i = _Parent.DDJob.ExcludeTypeCount;
 			// Reads from the last index down, so the list shows patterns in reverse job order. A
@@ -87,13 +87,13 @@ namespace ServerAddIn
 		{
 			// With no control box shown, Exit is the button that closes the form and writes every
 			// setting back.
-			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeHidden, checkBox_excludeHidden.Checked ); 
-			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeSystem, checkBox_excludeSystem.Checked ); 
-			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeReadOnly, checkBox_excludeReadOnly.Checked ); 
-			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.excludeArchive, checkBox_excludeArchive.Checked ); 
+			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_Hidden, checkBox_excludeHidden.Checked ); 
+			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_System, checkBox_excludeSystem.Checked ); 
+			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_ReadOnly, checkBox_excludeReadOnly.Checked ); 
+			_Parent.DDJob.set_IsExcludedAttributes( DDServeLib.ExcludeAttributes.EA_Archive, checkBox_excludeArchive.Checked ); 
 
-			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.excSmallerThan, checkBox_minSize.Checked );
-			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.excLargerThan, checkBox_maxSize.Checked );
+			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.EFS_Min, checkBox_minSize.Checked );
+			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.EFS_Max, checkBox_maxSize.Checked );
 
 			UInt64 fileSizeMin = UInt64.Parse(textBox_minSize.Text);
 			UInt64 fileSizeMax = UInt64.Parse(textBox_maxSize.Text);
@@ -125,8 +125,8 @@ namespace ServerAddIn
 					fileSizeMax = fileSizeMax * (UInt64)(1*1024);
 					break;
 			}
-			_Parent.DDJob.set_ExcludedFilesize(DDServeLib.ExcludeFilesize.excSmallerThan, fileSizeMin);
-			_Parent.DDJob.set_ExcludedFilesize(DDServeLib.ExcludeFilesize.excLargerThan, fileSizeMax);
+			_Parent.DDJob.set_ExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Min, fileSizeMin);
+			_Parent.DDJob.set_ExcludedFilesize(DDServeLib.ExcludeFilesize.EFS_Max, fileSizeMax);
 
 			// needed so DDServe service gets the excludes list change
 			_Parent.DDEngine.FlushSettings();

@@ -94,9 +94,9 @@ namespace ServerAddIn
             if (listBox_childDupeFiles.Items.Count == 0)
             {
                 // Everything is resolved; remove the dupe object.
-                DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, "", "", DupeAction.DupeAction_RemoveDupeObject);
+                DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, "", "", DupeAction.DA_Ignore);
 
-                if (ret == DupeActionResult.DupeActionResult_Success)
+                if (ret == DupeActionResult.DAR_Success)
                 {
                     _bFullyRemoved = true;
                 }
@@ -125,8 +125,8 @@ namespace ServerAddIn
                     int nSelectedIndex = listBox_childDupeFiles.SelectedIndices[nSelectedCount];
                     string nSelectedFile = listBox_childDupeFiles.Items[nSelectedIndex].ToString();
 
-                    DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, nSelectedFile, "", DupeAction.DupeAction_RemoveChildDupe);
-                    if (ret != DupeActionResult.DupeActionResult_Success)
+                    DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, nSelectedFile, "", DupeAction.DA_Delete);
+                    if (ret != DupeActionResult.DAR_Success)
                     {
                         bFailed = true;
                         filedName = nSelectedFile;
@@ -153,8 +153,8 @@ namespace ServerAddIn
                 {
                     string nSelectedFile = listBox_childDupeFiles.Items[nSelectedIndex].ToString();
 
-                    DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, nSelectedFile, "", DupeAction.DupeAction_RemoveChildDupe);
-                    if (ret != DupeActionResult.DupeActionResult_Success)
+                    DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, nSelectedFile, "", DupeAction.DA_Delete);
+                    if (ret != DupeActionResult.DAR_Success)
                     {
                         bFailed = true;
                         filedName = nSelectedFile;
@@ -245,8 +245,8 @@ namespace ServerAddIn
             {
                 int nSelectedIndex = listBox_childDupeFiles.SelectedIndex;
                 setFile = listBox_childDupeFiles.Items[nSelectedIndex].ToString();
-                DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, setFile, "", DupeAction.DupeAction_ResetAsOriginal);
-                bSucceeded = (ret == DupeActionResult.DupeActionResult_Success);
+                DupeActionResult ret = _Parent.DDJob.RunDupeAction(_Dupe.DupeID, setFile, "", DupeAction.DA_SetOriginalDupe);
+                bSucceeded = (ret == DupeActionResult.DAR_Success);
             }
 
             if (!bSucceeded)

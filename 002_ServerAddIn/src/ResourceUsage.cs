@@ -34,24 +34,24 @@ namespace ServerAddIn
 
             switch (_Parent.DDJob.WorkerThreadPriority)
             {
-                case ThreadPriority.TP_ABOVE_NORMAL:
+                case ThreadPriority.TP_Above_Normal:
 
                     radioButton_aboveNormal.Checked = true;
                     break;
 
-                case ThreadPriority.TP_BELOW_NORMAL:
+                case ThreadPriority.TP_Below_Normal:
 
                     radioButton_belowNormal.Checked = true;
                     break;
 
-                case ThreadPriority.TP_NORMAL:
+                case ThreadPriority.TP_Normal:
 
                     radioButton_normal.Checked = true;
                     break;
 
                 // Any unrecognised priority is shown as Lowest, so saving without touching it
-                // stores TP_LOWEST.
-                case ThreadPriority.TP_LOWEST:
+                // stores TP_Lowest.
+                case ThreadPriority.TP_Lowest:
                 default:
 
                     radioButton_lowest.Checked = true;
@@ -76,23 +76,23 @@ namespace ServerAddIn
             _Parent.DDJob.HardDiskSleepMs = System.Convert.ToInt32(textBox_msLimit.Text);
 
             // If no button is checked, the priority stays at Lowest.
-            ThreadPriority Priority = ThreadPriority.TP_LOWEST;
+            ThreadPriority Priority = ThreadPriority.TP_Lowest;
             
             if (radioButton_lowest.Checked)
             {
-                Priority = ThreadPriority.TP_LOWEST;
+                Priority = ThreadPriority.TP_Lowest;
             }
             else if (radioButton_belowNormal.Checked)
             {
-                Priority = ThreadPriority.TP_BELOW_NORMAL;
+                Priority = ThreadPriority.TP_Below_Normal;
             }
             else if (radioButton_normal.Checked)
             {
-                Priority = ThreadPriority.TP_NORMAL;
+                Priority = ThreadPriority.TP_Normal;
             }
             else if (radioButton_aboveNormal.Checked)
             {
-                Priority = ThreadPriority.TP_ABOVE_NORMAL;
+                Priority = ThreadPriority.TP_Above_Normal;
             }
 
             _Parent.DDJob.WorkerThreadPriority = Priority;

@@ -333,7 +333,7 @@ namespace ServerAddIn
                     // user is NOT expired
                     if (_Job.UserPaused == false)
                     {
-                        if (_Job.Status == DDServeLib.JobStatus.Processing)
+                        if (_Job.Status == DDServeLib.JobStatus.JS_Matching_Duplicates)
                         {
                             label_status.Text = string.Format("{0}: {1}", Resources.str_status, Resources.str_matching_duplicates);
                         }
@@ -550,7 +550,7 @@ namespace ServerAddIn
                 if (index != -1)
                 {
                     ListViewItem li = fancyListView_dupeFiles.Items[index];
-                    _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.Ignore);
+                    _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.DA_Ignore);
                     fancyListView_dupeFiles.Items.Remove(li);
                 }
             }
@@ -570,7 +570,7 @@ namespace ServerAddIn
                     {
                         itemcount--;
                         ListViewItem li = fancyListView_dupeFiles.Items[itemcount];
-                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.Ignore);
+                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.DA_Ignore);
                         fancyListView_dupeFiles.Items.Remove(li);
                     }
                     RefreshDupeList();
@@ -604,7 +604,7 @@ namespace ServerAddIn
                     else if (dlg.IsIgnored() == true)
                     {
                         // item was ignored
-                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.Ignore);
+                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.DA_Ignore);
                         fancyListView_dupeFiles.Items.Remove(li);
                     }
                     _bSettingsChanged = true;
@@ -699,7 +699,7 @@ namespace ServerAddIn
                     {
                         itemcount--;
                         ListViewItem li = fancyListView_dupeFiles.Items[itemcount];
-                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.Ignore);
+                        _Parent.DDJob.RunDupeAction(((DupeInfo)li.Tag)._Guid, "", "", DDServeLib.DupeAction.DA_Ignore);
                         fancyListView_dupeFiles.Items.Remove(li);
                     }
                 }
