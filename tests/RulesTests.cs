@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ServerAddIn;
 using Xunit;
+using DDServeLib;
+using static Tests.App;
 
 namespace Tests
 {
@@ -71,6 +74,62 @@ namespace Tests
             {
                 Assert.True(property.GetValue(null) != null, property.Name);
             }
+        }
+
+        [Fact]
+        public void Excludes_ShowsAStoredSizeInTheLargestExactUnit_AndStoresItBack()
+        {
+            Run(app =>
+            {
+                foreach (var stored in new[] { Tuple.Create(3145728UL, "3", 1), Tuple.Create(1536UL, "1536", 3), Tuple.Create(0UL, "0", 3) })
+                {
+                    app.Job.set_ExcludedFilesize(ExcludeFilesize.EFS_Min, stored.Item1);
+                    using (Excludes dlg = new Excludes(app.Tab))
+                    {
+                        Assert.Equal(stored.Item2, Field<TextBox>(dlg, "textBox_minSize").Text);
+                        Assert.Equal(stored.Item3, Field<ComboBox>(dlg, "comboBox_minSizeUnits").SelectedIndex);
+                        app.Job.set_ExcludedFilesize(ExcludeFilesize.EFS_Min, 7);
+                        Call(dlg, "button_exit_Click");
+                    }
+                    Assert.Equal(stored.Item1, app.Job.get_ExcludedFilesize(ExcludeFilesize.EFS_Min));
+                }
+            });
+        }
+
+        [Fact]
+        public void Settings_SurviveFlushSettingsAndANewServiceStart()
+        {
+            Run(app =>
+            {
+                app.WaitFor(() => app.List.Items.Count == 1, "the duplicate");
+                Job job = app.Job;
+                job.RunDupeAction(((DupeInfo)app.List.Items[0].Tag)._Guid, "", "", DupeAction.DA_Ignore);
+                job.AddExcludeType("*.bak");
+                job.set_IsExcludedAttributes(ExcludeAttributes.EA_ReadOnly, true);
+                job.set_IsExcludedFilesize(ExcludeFilesize.EFS_Max, true);
+                job.set_ExcludedFilesize(ExcludeFilesize.EFS_Max, 42);
+                job.MaximumCPULoad = 55;
+                job.HardDiskSleepMs = 7;
+                job.WorkerThreadPriority = DDServeLib.ThreadPriority.TP_Above_Normal;
+                app.Engine.Diagnostics = true;
+                app.Engine.FlushSettings();
+
+                app.Start();
+                job = app.Job;
+                Assert.Equal(new[] { app.Public }, new[] { job.get_WatchedFolderAtIndex(0) });
+                Assert.Equal("*.bak", job.get_ExcludeTypeAtIndex(0));
+                Assert.True(job.get_IsExcludedAttributes(ExcludeAttributes.EA_ReadOnly));
+                Assert.False(job.get_IsExcludedAttributes(ExcludeAttributes.EA_Hidden));
+                Assert.True(job.get_IsExcludedFilesize(ExcludeFilesize.EFS_Max));
+                Assert.Equal(42UL, job.get_ExcludedFilesize(ExcludeFilesize.EFS_Max));
+                Assert.Equal(55, job.MaximumCPULoad);
+                Assert.Equal(7, job.HardDiskSleepMs);
+                Assert.Equal(DDServeLib.ThreadPriority.TP_Above_Normal, job.WorkerThreadPriority);
+                Assert.True(app.Engine.Diagnostics);
+                Assert.Equal(30, job.DaysRemaining);
+                app.WaitFor(() => job.TotalFiles == 3, "a walk");
+                Assert.Equal(0, job.TotalDupes);
+            });
         }
     }
 }
