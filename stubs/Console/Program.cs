@@ -24,7 +24,7 @@ namespace Console
         public static void Main()
         {
             DDServe.Service.Activate();
-            TabExtender tab = new TabExtender(985, 562, new ConsoleServices());
+            TabExtender tab = new TabExtender(985, 650, new ConsoleServices());
 
             TabPage page = new TabPage(tab.TabText.Replace("\n", " "));
             page.Controls.Add(tab.TabControl);
@@ -33,7 +33,7 @@ namespace Console
             page.ImageIndex = 0;
             tabs.TabPages.Add(page);
 
-            Form window = new Form { Text = "Home server console", ClientSize = new System.Drawing.Size(1000, 680) };
+            Form window = new Form { Text = "Home server console", ClientSize = new System.Drawing.Size(1000, 690) };
             window.Controls.Add(tabs);
             Application.Run(window);
         }

@@ -110,9 +110,12 @@ namespace DDServe
 
         internal void Log(string text)
         {
-            if (_Settings.Diagnostics)
+            lock (_Lock)
             {
-                File.AppendAllText(Path.Combine(DataFolder, "diagnostic.log"), DateTime.Now.ToString("s") + " " + text + Environment.NewLine);
+                if (_Settings.Diagnostics)
+                {
+                    File.AppendAllText(Path.Combine(DataFolder, "diagnostic.log"), DateTime.Now.ToString("s") + " " + text + Environment.NewLine);
+                }
             }
         }
 

@@ -108,6 +108,27 @@ namespace DDServe
                 Regex.IsMatch(part, "^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase)));
         }
 
+        /// <summary>
+        /// The files below a folder; a folder that can't be read is passed over.
+        /// </summary>
+        private static IEnumerable<string> Files(string folder)
+        {
+            string[] files, folders;
+            try
+            {
+                files = Directory.GetFiles(folder);
+                folders = Directory.GetDirectories(folder);
+            }
+            catch (Exception)
+            {
+                yield break;
+            }
+            foreach (string file in files.Concat(folders.SelectMany(Files)))
+            {
+                yield return file;
+            }
+        }
+
         private static string Hash(string path)
         {
             using (SHA1 sha = SHA1.Create())
@@ -131,47 +152,44 @@ namespace DDServe
             }
             _Engine.Log("walk started");
             HashSet<string> seen = new HashSet<string>();
-            foreach (string folder in folders.Where(Directory.Exists))
+            foreach (string path in folders.Where(Directory.Exists).SelectMany(Files))
             {
-                foreach (string path in Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories))
+                if (S.Paused || _Stopping)
                 {
-                    if (S.Paused || _Stopping)
+                    Status = JobStatus.JS_Monitoring;
+                    return;
+                }
+                try
+                {
+                    FileInfo info = new FileInfo(path);
+                    Entry known;
+                    lock (Lock)
                     {
-                        Status = JobStatus.JS_Monitoring;
-                        return;
-                    }
-                    try
-                    {
-                        FileInfo info = new FileInfo(path);
                         if (Excluded(info))
                         {
                             continue;
                         }
-                        seen.Add(path);
-                        Entry known;
+                        _Files.TryGetValue(path, out known);
+                    }
+                    seen.Add(path);
+                    if (known == null || known.Size != (ulong)info.Length || known.Written != info.LastWriteTimeUtc)
+                    {
+                        Entry entry = new Entry { Path = path, Size = (ulong)info.Length, Written = info.LastWriteTimeUtc, Id = Hash(path), Seq = known != null ? known.Seq : _NextSeq++ };
                         lock (Lock)
                         {
-                            _Files.TryGetValue(path, out known);
+                            _Files[path] = entry;
+                            LastFile = path;
+                            LastDate = DateTime.Now;
                         }
-                        if (known == null || known.Size != (ulong)info.Length || known.Written != info.LastWriteTimeUtc)
-                        {
-                            Entry entry = new Entry { Path = path, Size = (ulong)info.Length, Written = info.LastWriteTimeUtc, Id = Hash(path), Seq = known != null ? known.Seq : _NextSeq++ };
-                            lock (Lock)
-                            {
-                                _Files[path] = entry;
-                                LastFile = path;
-                                LastDate = DateTime.Now;
-                            }
-                            _Engine.Log("processed " + path);
-                            Thread.Sleep(Math.Max(0, S.HardDiskSleepMs));
-                        }
+                        _Engine.Log("processed " + path);
+                        Thread.Sleep(Math.Max(0, S.HardDiskSleepMs));
                     }
-                    catch (IOException)
-                    {
-                    }
-                    catch (UnauthorizedAccessException)
-                    {
-                    }
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
                 }
             }
 
@@ -229,7 +247,10 @@ namespace DDServe
                 target.DupeID = entry.Id;
                 target.Size = entry.Size;
                 DateTime found;
-                target.Date = _Found.TryGetValue(entry.Id, out found) ? found : entry.Written;
+                lock (Lock)
+                {
+                    target.Date = _Found.TryGetValue(entry.Id, out found) ? found : entry.Written;
+                }
                 target.RootDupe = root;
                 target.HardLinked = false;
             }
@@ -440,12 +461,18 @@ namespace DDServe
 
         public void AddExcludeType(string Exclude)
         {
-            S.Excludes.Add(Exclude);
+            lock (Lock)
+            {
+                S.Excludes.Add(Exclude);
+            }
         }
 
         public void RemoveExcludeType(string Exclude)
         {
-            S.Excludes.Remove(Exclude);
+            lock (Lock)
+            {
+                S.Excludes.Remove(Exclude);
+            }
         }
 
         public int ExcludeTypeCount
