@@ -125,7 +125,7 @@ namespace Tests
 
                 app.Write("d.txt", "other");
                 app.Pause(4000);
-                Assert.Equal(1, app.List.Items.Count);
+                Assert.Single(app.List.Items);
                 Call(app.Tab.DDPanel, "linkLabel_pauseResumeOperation_LinkClicked");
                 app.WaitFor(() => app.List.Items.Count == 2, "the copy found after resuming");
             });
@@ -140,7 +140,7 @@ namespace Tests
                 app.WaitFor(() => app.List.Items.Count == 2, "two duplicates");
                 app.List.Items[0].Selected = true;
                 Click(app.Tab.DDPanel, "consoleToolBarButton_ignore");
-                Assert.Equal(1, app.List.Items.Count);
+                Assert.Single(app.List.Items);
 
                 app.List.Items[0].Selected = true;
                 Field<RightClickMenu>(app.Tab.DDPanel, "_RightClickMenu").Items[0].PerformClick();
@@ -350,8 +350,8 @@ namespace Tests
                         item.Selected = item.Index == 0;
                     }
                     Click(dlg, "button_RemoveFromBatch");
-                    Assert.Equal(1, dups.Items.Count);
-                    Assert.Equal(1, batch.Items.Count);
+                    Assert.Single(dups.Items);
+                    Assert.Single(batch.Items);
 
                     doomed = Path.Combine(batch.Items[0].SubItems[1].Text, batch.Items[0].Text);
                     content = File.ReadAllText(doomed);
@@ -369,7 +369,7 @@ namespace Tests
                 });
                 Click(app.Tab.DDPanel, "toolStripButton_batchResolve");
                 app.Answered();
-                Assert.Equal(1, app.List.Items.Count);
+                Assert.Single(app.List.Items);
 
                 // The resolved group was ignored on closing: its content found again stays hidden.
                 app.WaitFor(() => app.Job.TotalFiles == 3, "a walk after the delete");
@@ -485,7 +485,7 @@ namespace Tests
                 });
                 app.WaitFor(() => app.Job.TotalDupes == 1, "only the group not excluded");
                 Call(app.Tab.DDPanel, "RefreshDupeList");
-                Assert.Equal(1, app.List.Items.Count);
+                Assert.Single(app.List.Items);
             });
         }
 
