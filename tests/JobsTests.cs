@@ -71,7 +71,7 @@ namespace Tests
             {
                 Label status = Field<Label>(app.Tab.DDPanel, "label_status");
                 app.WaitFor(() => Field<Label>(app.Tab.DDPanel, "label_totalFilesProcessed").Text == "3 files, 13 Bytes", "the files processed");
-                Assert.Equal(string.Format("{0}: 30 {1}", Resources.str_trial_user, Resources.str_days_remaining), status.Text);
+                app.WaitFor(() => status.Text == string.Format("{0}: 30 {1}", Resources.str_trial_user, Resources.str_days_remaining), "the trial days");
                 Assert.Equal("0 files, 0 Bytes", Field<Label>(app.Tab.DDPanel, "label_dataReclaimed").Text);
                 Assert.Equal("1 files", Field<Label>(app.Tab.DDPanel, "label_totalDuplicateFiles").Text);
 

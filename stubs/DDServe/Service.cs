@@ -178,9 +178,12 @@ namespace DDServe
 
         public void CopyDiagnosticLogs(string TargetFolder)
         {
-            foreach (string log in Directory.GetFiles(DataFolder, "*.log"))
+            lock (_Lock)
             {
-                File.Copy(log, Path.Combine(ServiceJob.Native(TargetFolder), Path.GetFileName(log)), true);
+                foreach (string log in Directory.GetFiles(DataFolder, "*.log"))
+                {
+                    File.Copy(log, Path.Combine(ServiceJob.Native(TargetFolder), Path.GetFileName(log)), true);
+                }
             }
         }
 

@@ -200,7 +200,8 @@ namespace DDServe
                 {
                     _Files.Remove(gone);
                 }
-                foreach (var group in Groups())
+                List<IGrouping<string, Entry>> groups = Groups().ToList();
+                foreach (var group in groups)
                 {
                     if (!_Found.ContainsKey(group.Key))
                     {
@@ -210,21 +211,24 @@ namespace DDServe
                 }
                 TotalFiles = (ulong)_Files.Count;
                 TotalBytes = (ulong)_Files.Values.Sum(f => (decimal)f.Size);
-                TotalDupes = Groups().Where(g => !S.Ignored.Contains(g.Key)).Sum(g => (long)g.Count() - 1);
+                TotalDupes = groups.Where(g => !S.Ignored.Contains(g.Key)).Sum(g => (long)g.Count() - 1);
             }
             _Engine.Log("walk finished");
             Status = JobStatus.JS_Monitoring;
         }
 
         /// <summary>
-        /// Files of equal content, two or more; the original first (the one the user chose, else
-        /// the first found).
+        /// Files of equal content, two or more, in the order they were found.
         /// </summary>
         private IEnumerable<IGrouping<string, Entry>> Groups()
         {
             return _Files.Values.OrderBy(f => f.Seq).GroupBy(f => f.Id).Where(g => g.Count() > 1);
         }
 
+        /// <summary>
+        /// One group's files, the original first (the one the user chose, else the first found);
+        /// empty when fewer than two are left.
+        /// </summary>
         private List<Entry> Group(string id)
         {
             List<Entry> files = _Files.Values.Where(f => f.Id == id).OrderBy(f => f.Seq).ToList();
