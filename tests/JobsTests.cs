@@ -147,6 +147,12 @@ namespace Tests
                 Assert.Empty(app.List.Items);
                 Call(app.Tab.DDPanel, "RefreshDupeList");
                 Assert.Empty(app.List.Items);
+
+                // The ignores survive a restart of the service and the console.
+                app.Start();
+                app.WaitFor(() => app.Job.TotalFiles == 4, "a walk after the restart");
+                Call(app.Tab.DDPanel, "RefreshDupeList");
+                Assert.Empty(app.List.Items);
             });
         }
 
@@ -320,7 +326,8 @@ namespace Tests
             {
                 app.Write("d.txt", "other");
                 app.WaitFor(() => app.List.Items.Count == 2, "two duplicates");
-                string doomed = null, content = null;
+                string[] doomed = null;
+                string content = null;
                 app.When<HowToSearch>(dlg =>
                 {
                     Field<RadioButton>(dlg, "radioButton_ViewAllDupes").Checked = true;
@@ -352,9 +359,11 @@ namespace Tests
                     Click(dlg, "button_RemoveFromBatch");
                     Assert.Single(dups.Items);
                     Assert.Single(batch.Items);
+                    dups.Items[0].Selected = true;
+                    Click(dlg, "button_AddToBatch");
 
-                    doomed = Path.Combine(batch.Items[0].SubItems[1].Text, batch.Items[0].Text);
-                    content = File.ReadAllText(doomed);
+                    doomed = Rows(batch).Select(i => Path.Combine(i.SubItems[1].Text, i.Text)).ToArray();
+                    content = File.ReadAllText(doomed[0]);
                     batch.Items[0].Selected = true;
                     app.When<ProgressDialog>(progress =>
                     {
@@ -363,19 +372,20 @@ namespace Tests
                     });
                     Click(dlg, "button_DeleteAll");
                     app.WaitFor(() => Field<Button>(dlg, "button_Exit").Enabled, "the progress dialog closed");
-                    Assert.False(File.Exists(doomed));
+                    Assert.Equal(2, doomed.Length);
+                    Assert.All(doomed, file => Assert.False(File.Exists(file)));
                     Assert.Empty(batch.Items);
                     Click(dlg, "button_Exit");
                 });
                 Click(app.Tab.DDPanel, "toolStripButton_batchResolve");
                 app.Answered();
-                Assert.Single(app.List.Items);
+                Assert.Empty(app.List.Items);
 
-                // The resolved group was ignored on closing: its content found again stays hidden.
-                app.WaitFor(() => app.Job.TotalFiles == 3, "a walk after the delete");
-                File.WriteAllText(doomed, content);
-                app.WaitFor(() => app.Job.TotalFiles == 4, "the file written again");
-                Assert.Equal(1, app.Job.TotalDupes);
+                // The resolved groups were ignored on closing: content found again stays hidden.
+                app.WaitFor(() => app.Job.TotalFiles == 2, "a walk after the deletes");
+                File.WriteAllText(doomed[0], content);
+                app.WaitFor(() => app.Job.TotalFiles == 3, "the file written again");
+                Assert.Equal(0, app.Job.TotalDupes);
             });
         }
 

@@ -850,7 +850,7 @@ namespace ServerAddIn
                   ProgDlg.Show();
                   ProgDlg.ActivateAnimation();
 
-                  foreach (ListViewItem item in this.listView_selectedDups.Items)
+                  foreach (ListViewItem item in new System.Collections.ArrayList(this.listView_selectedDups.Items))
                   {
                       // Cancelling from the progress dialog ends the loop and reports it as an
                       // error.

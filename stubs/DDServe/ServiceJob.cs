@@ -428,6 +428,7 @@ namespace DDServe
                         {
                             S.Ignored.Add(DupeID);
                         }
+                        _Engine.FlushSettings();
                         return DupeActionResult.DAR_Success;
 
                     case DupeAction.DA_Delete:
@@ -446,6 +447,7 @@ namespace DDServe
                         _Files.Remove(target);
                         S.ReclaimedFiles++;
                         S.ReclaimedBytes += (long)entry.Size;
+                        _Engine.FlushSettings();
                         return DupeActionResult.DAR_Success;
 
                     case DupeAction.DA_SetOriginalDupe:
@@ -455,6 +457,7 @@ namespace DDServe
                         }
                         S.Originals.RemoveAll(o => o.Id == DupeID);
                         S.Originals.Add(new Settings.Original { Id = DupeID, Path = target });
+                        _Engine.FlushSettings();
                         return DupeActionResult.DAR_Success;
 
                     default:
@@ -505,6 +508,7 @@ namespace DDServe
             lock (Lock)
             {
                 S.Ignored.AddRange(_Found.Keys.Where(id => Group(id).Count == 0 && !S.Ignored.Contains(id)));
+                _Engine.FlushSettings();
             }
         }
 
@@ -568,6 +572,7 @@ namespace DDServe
                 S.ReclaimedFiles = 0;
                 S.ReclaimedBytes = 0;
                 _Found.Clear();
+                _Engine.FlushSettings();
             }
             _Wake.Set();
         }
