@@ -95,6 +95,16 @@ namespace Tests
             }
             _Timer.Tick += Answer;
             _Timer.Start();
+            Application.ThreadException += Failed;
+        }
+
+        /// <summary>
+        /// An exception that a handler lets out fails the test. With no handler, Mono only prints
+        /// it and disposes every open form.
+        /// </summary>
+        private void Failed(object sender, ThreadExceptionEventArgs e)
+        {
+            _Failure = _Failure ?? e.Exception;
         }
 
         /// <summary>
@@ -272,6 +282,7 @@ namespace Tests
         public void Dispose()
         {
             _Timer.Stop();
+            Application.ThreadException -= Failed;
             _Host.Close();
             DDServe.Service.Activate();
             try

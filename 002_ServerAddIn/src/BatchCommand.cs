@@ -337,7 +337,7 @@ namespace ServerAddIn
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Batch Resolve";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BatchCommand_FormClosing);
-            this.Load += new System.EventHandler(this.BatchCommand_Load);
+            this.Shown += new System.EventHandler(this.BatchCommand_Load);
             this.splitContainer_batch.Panel1.ResumeLayout(false);
             this.splitContainer_batch.Panel1.PerformLayout();
             this.splitContainer_batch.Panel2.ResumeLayout(false);
@@ -452,7 +452,9 @@ namespace ServerAddIn
             System.Threading.Thread t;
 
             // Loading runs on its own thread so the dialog can open and paint while the job is
-            // searched. Every list update is marshalled back with Invoke.
+            // searched. Every list update is marshalled back with Invoke. It starts once the dialog
+            // is shown: Mono raises Load before the form records its thread, and Invoke from the
+            // worker would then run there.
             if (_SearchString.Length > 0)
             {
                 t = new System.Threading.Thread(new System.Threading.ThreadStart(this.DisplayFilesByName));

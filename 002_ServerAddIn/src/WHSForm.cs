@@ -122,9 +122,10 @@ namespace ServerAddIn
             // startup completed
             _bStartupComplete = true;
 
-            // Invoke blocks this thread until the delegate has run on the UI thread. Controls must
-            // not be touched from the worker.
-            Invoke(new ThreadStart(
+            // BeginInvoke always posts to the UI thread. Mono raises Load before the control records
+            // its thread, so Invoke from here could run on this worker, and the timer would never
+            // tick. Controls must not be touched from the worker.
+            BeginInvoke(new ThreadStart(
                 delegate
                 {
                     // Update GUI
