@@ -365,12 +365,10 @@ namespace Tests
                     doomed = Rows(batch).Select(i => Path.Combine(i.SubItems[1].Text, i.Text)).ToArray();
                     content = File.ReadAllText(doomed[0]);
                     batch.Items[0].Selected = true;
-                    app.When<ProgressDialog>(progress =>
-                    {
-                        app.WaitFor(() => Field<bool>(progress, "mbComplete"), "the deletes");
-                        Click(progress, "button_default");
-                    });
                     Click(dlg, "button_DeleteAll");
+                    ProgressDialog progress = null;
+                    app.WaitFor(() => (progress = Application.OpenForms.OfType<ProgressDialog>().FirstOrDefault()) != null && Field<bool>(progress, "mbComplete"), "the deletes");
+                    Click(progress, "button_default");
                     app.WaitFor(() => Field<Button>(dlg, "button_Exit").Enabled, "the progress dialog closed");
                     Assert.Equal(2, doomed.Length);
                     Assert.All(doomed, file => Assert.False(File.Exists(file)));
@@ -386,6 +384,42 @@ namespace Tests
                 File.WriteAllText(doomed[0], content);
                 app.WaitFor(() => app.Job.TotalFiles == 3, "the file written again");
                 Assert.Equal(0, app.Job.TotalDupes);
+            });
+            Run(app =>
+            {
+                // Cancel during a long delete asks first, then stops it with files left in the batch.
+                for (int i = 0; i < 100; i++)
+                {
+                    app.Write("many" + i + "a", "group " + i);
+                    app.Write("many" + i + "b", "group " + i);
+                }
+                app.WaitFor(() => app.Job.TotalDupes == 101, "the groups");
+                app.When<HowToSearch>(dlg =>
+                {
+                    Field<RadioButton>(dlg, "radioButton_ViewAllDupes").Checked = true;
+                    Click(dlg, "button_next");
+                });
+                app.When<BatchCommand>(dlg =>
+                {
+                    ListView dups = Field<ListView>(dlg, "listView_dups"), batch = Field<ListView>(dlg, "listView_selectedDups");
+                    app.WaitFor(() => dups.Items.Count == 101, "the copies");
+                    foreach (ListViewItem item in dups.Items)
+                    {
+                        item.Selected = true;
+                    }
+                    Click(dlg, "button_AddToBatch");
+                    batch.Items[0].Selected = true;
+                    app.When<ProgressDialog>(progress => Click(progress, "button_default"));
+                    app.WhenMessage("Yes");
+                    Click(dlg, "button_DeleteAll");
+                    app.WaitFor(() => Field<Button>(dlg, "button_Exit").Enabled, "the progress dialog closed");
+                    Assert.Equal(Resources.str_prompt_cancel, app.Messages.Single());
+                    Assert.NotEmpty(batch.Items);
+                    Assert.All(Rows(batch), i => Assert.True(File.Exists(Path.Combine(i.SubItems[1].Text, i.Text))));
+                    Click(dlg, "button_Exit");
+                });
+                Click(app.Tab.DDPanel, "toolStripButton_batchResolve");
+                app.Answered();
             });
         }
 
@@ -488,11 +522,19 @@ namespace Tests
                         Assert.True(Field<CheckBox>(dlg, "checkBox_maxSize").Checked);
                         Assert.Equal("10", Field<TextBox>(dlg, "textBox_maxSize").Text);
                         Assert.Equal(3, Field<ComboBox>(dlg, "comboBox_maxSizeUnits").SelectedIndex);
+
+                        // A size that is no whole number of zero or more is reported, and the dialog stays.
+                        Field<TextBox>(dlg, "textBox_maxSize").Text = "-1";
+                        Click(dlg, "button_exit");
+                        Assert.True(dlg.Visible);
+                        Field<TextBox>(dlg, "textBox_maxSize").Text = "10";
                         Click(dlg, "button_exit");
                     });
+                    app.WhenMessage("OK");
                     Call(more, "linkLabel_setExcludes_LinkClicked");
                     Call(more, "linkLabel_setExcludes_LinkClicked");
                 });
+                Assert.Single(app.Messages);
                 app.WaitFor(() => app.Job.TotalDupes == 1, "only the group not excluded");
                 Call(app.Tab.DDPanel, "RefreshDupeList");
                 Assert.Single(app.List.Items);
@@ -518,12 +560,15 @@ namespace Tests
                         Assert.Equal("20", Field<TextBox>(dlg, "textBox_maxCPU").Text);
                         Assert.Equal("5", Field<TextBox>(dlg, "textBox_msLimit").Text);
                         Assert.True(Field<RadioButton>(dlg, "radioButton_normal").Checked);
+                        Field<TextBox>(dlg, "textBox_maxCPU").Text = "";
+                        Field<TextBox>(dlg, "textBox_msLimit").Text = "x";
                         Click(dlg, "button_exit");
                     });
                     Call(more, "linkLabel_cpuUsage_LinkClicked");
                     Call(more, "linkLabel_cpuUsage_LinkClicked");
                 });
                 Assert.Contains("<MaximumCPULoad>20</MaximumCPULoad>", File.ReadAllText(Path.Combine(app.Data, "settings.xml")));
+                Assert.Equal(5, app.Job.HardDiskSleepMs);
             });
         }
 

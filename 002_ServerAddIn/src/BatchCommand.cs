@@ -498,13 +498,19 @@ namespace ServerAddIn
                         break;
                     }
 
-                    this.Invoke(new System.Threading.ThreadStart(
-                      delegate
-                      {
-                          // Items added by this method use the dupe ID as their Name, so a dupe ID
-                          // already listed is skipped here.
-                          bContainsDupe = this.listView_dups.Items.ContainsKey(DupeId);
-                      }));
+                    // As for the rows below, an Invoke that fails once the form's handle is gone
+                    // is swallowed; the loops then stop at their exit checks and close the searches.
+                    try
+                    {
+                        this.Invoke(new System.Threading.ThreadStart(
+                          delegate
+                          {
+                              // Items added by this method use the dupe ID as their Name, so a dupe ID
+                              // already listed is skipped here.
+                              bContainsDupe = this.listView_dups.Items.ContainsKey(DupeId);
+                          }));
+                    }
+                    catch (Exception) { }
 
                     if (!bContainsDupe)
                     {
@@ -723,9 +729,8 @@ namespace ServerAddIn
                 //Update rows
                 item.SubItems[0].Text = System.IO.Path.GetFileName(rootFilename);
                 item.SubItems[1].Text = System.IO.Path.GetDirectoryName(rootFilename);
+                _bUpdatesMade = true;
             }
-
-            _bUpdatesMade = true;
 
             // Several rows were changed, so there is no single original to show. The success
             // message appears only if every row succeeded.
@@ -741,7 +746,7 @@ namespace ServerAddIn
                         MessageBoxButtons.OK);
                 }
             }
-            else
+            else if (bSuccess)
             {
                 this.textBox_originalFile.Text = strNewOriginal;
             }
@@ -753,11 +758,15 @@ namespace ServerAddIn
             // one ListView at a time. Its Tag and subitems move with it.
             ListView.SelectedListViewItemCollection items = this.listView_dups.SelectedItems;
 
+            // Updates are held while the rows move: under Mono, adding a selected item past the
+            // rows the list has laid out throws.
+            this.listView_selectedDups.BeginUpdate();
             foreach (ListViewItem item in items)
             {
                 this.listView_dups.Items.Remove(item);
                 this.listView_selectedDups.Items.Add(item);
             }
+            this.listView_selectedDups.EndUpdate();
             this.listView_selectedDups.Select();
         }
 
@@ -784,11 +793,13 @@ namespace ServerAddIn
         {
             ListView.SelectedListViewItemCollection items = this.listView_selectedDups.SelectedItems;
 
+            this.listView_dups.BeginUpdate();
             foreach (ListViewItem item in items)
             {
                 this.listView_selectedDups.Items.Remove(item);
                 this.listView_dups.Items.Add(item);
             }
+            this.listView_dups.EndUpdate();
             this.listView_dups.Select();
         }
 
@@ -854,6 +865,10 @@ namespace ServerAddIn
 
                   foreach (ListViewItem item in new System.Collections.ArrayList(this.listView_selectedDups.Items))
                   {
+                      // Pending messages are handled before each file, so the progress dialog
+                      // paints and its Cancel is seen while the loop runs on the UI thread.
+                      Application.DoEvents();
+
                       // Cancelling from the progress dialog ends the loop and reports it as an
                       // error.
                       if (ProgDlg.IsExiting)

@@ -224,10 +224,14 @@ namespace ServerAddIn
         {
             try
             {
-                // Only the first selected item decides the state. Delete is enabled only when that
-                // item is not the original.
+                // Delete is enabled only when no selected item is the original. With nothing
+                // selected, indexing throws and the buttons stay as they are.
                 ListViewItem lvItem = listView_assocaitedFiles.SelectedItems[0];
                 bool isRoot = (bool)lvItem.Tag;
+                foreach (ListViewItem lvi in listView_assocaitedFiles.SelectedItems)
+                {
+                    isRoot = isRoot || (bool)lvi.Tag;
+                }
                 refreshDupeButtons(isRoot == false);
             }
             catch {}
@@ -257,11 +261,12 @@ namespace ServerAddIn
                         {
                             MessageBox.Show(
                                 string.Format(Resources.str_unable_to_delete, filename),
-                                Resources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                                Resources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         else
                         {
 							listView_assocaitedFiles.Items.Remove(lvi);
+							_bUpdatesMade = true;
                         }
                     }
                 }
@@ -290,6 +295,7 @@ namespace ServerAddIn
                             _Parent.DDJob.RunDupeAction(_activeDupeId, lvi.SubItems[0].Text, rdo.Filename,
                                 DupeAction.DA_LinkToParent);
                         }
+                        _bUpdatesMade = true;
                         refreshDupeFileList(_activeDupeId);
                     }
                 }
@@ -367,6 +373,7 @@ namespace ServerAddIn
                     string dupeId = _activeDupeId;
                     _Parent.DDJob.RunDupeAction(dupeId, filename, rdo.Filename,
                         DupeAction.DA_LinkToParent);
+                    _bUpdatesMade = true;
                     refreshDupeFileList(_activeDupeId);
                 }
             }
@@ -387,6 +394,7 @@ namespace ServerAddIn
                 if (dar == DupeActionResult.DAR_Success)
                 {
                     listView_assocaitedFiles.Items.Remove(lvi);
+                    _bUpdatesMade = true;
                 }
             }
         }
@@ -403,6 +411,7 @@ namespace ServerAddIn
                 string filename = lvi.Text;
                 string dupeId = _activeDupeId;
                 _Parent.DDJob.RunDupeAction(dupeId, filename, "", DupeAction.DA_SetOriginalDupe);
+                _bUpdatesMade = true;
                 refreshDupeFileList(_activeDupeId);
             }
         }

@@ -95,8 +95,19 @@ namespace ServerAddIn
 			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.EFS_Min, checkBox_minSize.Checked );
 			_Parent.DDJob.set_IsExcludedFilesize( DDServeLib.ExcludeFilesize.EFS_Max, checkBox_maxSize.Checked );
 
-			UInt64 fileSizeMin = UInt64.Parse(textBox_minSize.Text);
-			UInt64 fileSizeMax = UInt64.Parse(textBox_maxSize.Text);
+			// A size box that holds no whole number of zero or more is reported, and the form stays
+			// open so that it can be put right.
+			UInt64 fileSizeMin, fileSizeMax;
+			try
+			{
+				fileSizeMin = UInt64.Parse(textBox_minSize.Text);
+				fileSizeMax = UInt64.Parse(textBox_maxSize.Text);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Resources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			
 			int unitMinIndex = comboBox_minSizeUnits.SelectedIndex;
 			// Index 3 (Bytes) has no case, so the typed number is kept as bytes.

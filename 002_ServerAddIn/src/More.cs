@@ -47,15 +47,17 @@ namespace ServerAddIn
             string sURL = "";
             string sVer = "";
 
-            // Any failure in the version check is swallowed. sURL then stays empty and the user is
-            // told the software is up to date.
+            // A failure in the version check is reported, and the user is not told the software is
+            // up to date.
             try
             {
                 _Parent.DDEngine.IsNewVersionAvailable(ref sVer, ref sURL);
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Resources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // An empty URL means no newer version was reported.

@@ -62,8 +62,9 @@ namespace ServerAddIn
 
         private void button_exit_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text before any setting is changed.
-            int iMaxCpuUsage = System.Convert.ToInt32(textBox_maxCPU.Text);
+            // Empty or non-numeric text reads as 0, so it becomes 20 below.
+            int iMaxCpuUsage;
+            int.TryParse(textBox_maxCPU.Text, out iMaxCpuUsage);
 
             // Values outside 1 to 100 are not rejected. For example, 0 or 150 becomes 20.
             if ((iMaxCpuUsage <= 0) || (iMaxCpuUsage > 100))
@@ -72,8 +73,13 @@ namespace ServerAddIn
             }
 
             _Parent.DDJob.MaximumCPULoad = iMaxCpuUsage;
-            // The sleep value is stored without a range check.
-            _Parent.DDJob.HardDiskSleepMs = System.Convert.ToInt32(textBox_msLimit.Text);
+            // The sleep value is stored without a range check. Empty or non-numeric text leaves
+            // the stored value as it is.
+            int iSleepMs;
+            if (int.TryParse(textBox_msLimit.Text, out iSleepMs))
+            {
+                _Parent.DDJob.HardDiskSleepMs = iSleepMs;
+            }
 
             // If no button is checked, the priority stays at Lowest.
             ThreadPriority Priority = ThreadPriority.TP_Lowest;

@@ -100,6 +100,12 @@ namespace ServerAddIn
         /// </summary>
         private void StartupApp()
         {
+            // With no engine, as the constructor allows, nothing starts and the actions stay off.
+            if (_DD == null)
+            {
+                return;
+            }
+
             // Start engine
             _DD.SyncStartup();
 
