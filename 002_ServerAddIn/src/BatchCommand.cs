@@ -758,8 +758,9 @@ namespace ServerAddIn
             // one ListView at a time. Its Tag and subitems move with it.
             ListView.SelectedListViewItemCollection items = this.listView_dups.SelectedItems;
 
-            // Updates are held while the rows move: under Mono, adding a selected item past the
-            // rows the list has laid out throws.
+            // Both lists hold their updates while the rows move: under Mono, adding a selected item
+            // past the rows a list has laid out throws, and each removal lays the list out again.
+            this.listView_dups.BeginUpdate();
             this.listView_selectedDups.BeginUpdate();
             foreach (ListViewItem item in items)
             {
@@ -767,6 +768,7 @@ namespace ServerAddIn
                 this.listView_selectedDups.Items.Add(item);
             }
             this.listView_selectedDups.EndUpdate();
+            this.listView_dups.EndUpdate();
             this.listView_selectedDups.Select();
         }
 
@@ -793,6 +795,7 @@ namespace ServerAddIn
         {
             ListView.SelectedListViewItemCollection items = this.listView_selectedDups.SelectedItems;
 
+            this.listView_selectedDups.BeginUpdate();
             this.listView_dups.BeginUpdate();
             foreach (ListViewItem item in items)
             {
@@ -800,6 +803,7 @@ namespace ServerAddIn
                 this.listView_dups.Items.Add(item);
             }
             this.listView_dups.EndUpdate();
+            this.listView_selectedDups.EndUpdate();
             this.listView_dups.Select();
         }
 
