@@ -337,7 +337,7 @@ namespace ServerAddIn
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Batch Resolve";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BatchCommand_FormClosing);
-            this.Shown += new System.EventHandler(this.BatchCommand_Load);
+            this.Shown += new System.EventHandler(this.BatchCommand_Shown);
             this.splitContainer_batch.Panel1.ResumeLayout(false);
             this.splitContainer_batch.Panel1.PerformLayout();
             this.splitContainer_batch.Panel2.ResumeLayout(false);
@@ -360,8 +360,8 @@ namespace ServerAddIn
         #endregion
 
         /// <summary>
-        /// A non-empty value makes Load list dupes matching this filename. An empty value lists
-        /// every root's copies.
+        /// A non-empty value makes the shown dialog list dupes matching this filename. An empty
+        /// value lists every root's copies.
         /// </summary>
         private string _SearchString = "";
 
@@ -447,7 +447,7 @@ namespace ServerAddIn
             this.Close();
         }
 
-        private void BatchCommand_Load(object sender, EventArgs e)
+        private void BatchCommand_Shown(object sender, EventArgs e)
         {
             System.Threading.Thread t;
 

@@ -171,7 +171,7 @@ namespace ServerAddIn
             this.button_deleteDupe.TabIndex = 1;
             this.button_deleteDupe.Text = "Delete";
             this.button_deleteDupe.UseVisualStyleBackColor = true;
-            this.button_deleteDupe.Click += new System.EventHandler(this.button_deleteAll_Click);
+            this.button_deleteDupe.Click += new System.EventHandler(this.button_deleteDupe_Click);
             // 
             // button_hardLinkDupe
             // 
@@ -182,7 +182,7 @@ namespace ServerAddIn
             this.button_hardLinkDupe.TabIndex = 2;
             this.button_hardLinkDupe.Text = "Hard Link";
             this.button_hardLinkDupe.UseVisualStyleBackColor = true;
-            this.button_hardLinkDupe.Click += new System.EventHandler(this.button_hardLinkAll_Click);
+            this.button_hardLinkDupe.Click += new System.EventHandler(this.button_hardLinkDupe_Click);
             // 
             // contextMenuStrip_duplicateFileSelect
             // 

@@ -242,7 +242,7 @@ namespace ServerAddIn
         /// Asks for confirmation, with No as the default button. Each selected file is deleted
         /// through the active group. Failed files are reported one by one and stay in the list.
         /// </summary>
-        private void button_deleteAll_Click(object sender, EventArgs e)
+        private void button_deleteDupe_Click(object sender, EventArgs e)
         {
             int files = listView_assocaitedFiles.SelectedItems.Count;
             if (files > 0)
@@ -276,7 +276,7 @@ namespace ServerAddIn
         /// Links every selected file to the root's file and ignores each result. The list is then
         /// reloaded to show the new hard-link state.
         /// </summary>
-        private void button_hardLinkAll_Click(object sender, EventArgs e)
+        private void button_hardLinkDupe_Click(object sender, EventArgs e)
         {
             int files = listView_assocaitedFiles.SelectedItems.Count;
             if (files > 0)

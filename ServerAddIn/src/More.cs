@@ -67,11 +67,11 @@ namespace ServerAddIn
                 return;
             }
 
-            var AboutBox = new UpdateSoftware(_Parent);
+            var UpdateBox = new UpdateSoftware(_Parent);
 
-            AboutBox.SetLink(sURL);
-            AboutBox.SetVersion(sVer);
-            AboutBox.ShowDialog();
+            UpdateBox.SetLink(sURL);
+            UpdateBox.SetVersion(sVer);
+            UpdateBox.ShowDialog();
         }
 
         private void linkLabel_enableDisableDiagnosticLogging_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -52,7 +52,7 @@ namespace ServerAddIn
             this.button_upgradeExit.TabIndex = 0;
             this.button_upgradeExit.Text = "Exit";
             this.button_upgradeExit.UseVisualStyleBackColor = true;
-            this.button_upgradeExit.Click += new System.EventHandler(this.button1_Click);
+            this.button_upgradeExit.Click += new System.EventHandler(this.button_upgradeExit_Click);
             // 
             // textBox_upgradeAvailable
             // 

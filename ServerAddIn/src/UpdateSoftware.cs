@@ -36,10 +36,7 @@ namespace ServerAddIn
             _Parent.DDServices.OpenUrl(_Link);
         }
 
-        /// <summary>
-        /// Handler for button_upgradeExit; the designer wires its Click here.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_upgradeExit_Click(object sender, EventArgs e)
         {
             Close();
         }
