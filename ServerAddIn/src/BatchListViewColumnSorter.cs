@@ -34,7 +34,7 @@ namespace ServerAddIn
             else
             {
                 // Other columns compare subitem text with culture-sensitive String.Compare.
-                compareResult = System.String.Compare(listviewX.SubItems[(int)SortColumn].Text, listviewY.SubItems[(int)SortColumn].Text);
+                compareResult = System.String.Compare(listviewX.SubItems[SortColumn].Text, listviewY.SubItems[SortColumn].Text);
             }
 
             if (Order == System.Windows.Forms.SortOrder.Ascending)

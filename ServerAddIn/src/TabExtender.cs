@@ -181,7 +181,7 @@ namespace ServerAddIn
 
         public Bitmap TabImage
 		{
-			get { return (Bitmap)(Resources.icon); }
+			get { return Resources.icon; }
 		}
 
 		public Control TabControl

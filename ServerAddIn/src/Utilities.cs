@@ -15,12 +15,12 @@ namespace ServerAddIn
         {
             string szSize = string.Empty;
 
-            if (nSize >= (long)0x10000000000)
+            if (nSize >= 0x10000000000)
             {
                 double fTB = (double)nSize / (double)0x10000000000;
                 szSize = String.Format(Resources.str_format_tb, fTB.ToString("F2"));
             }
-            else if (nSize >= (long)0x40000000)
+            else if (nSize >= 0x40000000)
             {
                 double fGB = (double)nSize / (double)0x40000000;
                 szSize = String.Format(Resources.str_format_gb, fGB.ToString("F2"));
